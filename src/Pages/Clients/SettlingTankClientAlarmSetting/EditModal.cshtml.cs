@@ -1,6 +1,5 @@
 using System;
 using System.Threading.Tasks;
-using Zalvotia.Ics.Message.Groups;
 using Zalvotia.Ics.SettlingTank.Clients;
 using Zalvotia.Ics.SettlingTank.Clients.Dtos;
 using Zalvotia.Ics.SettlingTank.Web.Pages.Clients.SettlingTankClientAlarmSetting.ViewModels;

@@ -1,0 +1,61 @@
+using System;
+using Zalvotia.Ics.SettlingTank.Enums;
+
+namespace Zalvotia.Ics.SettlingTank.Clients.Dtos;
+
+public class CreateUpdateSettlingTankClientDto
+{
+    public string Name { get; set; }
+    public string DeviceNo { get; set; }
+}
+
+public class SettlingTankClientDto : CreateUpdateSettlingTankClientDto
+{
+    public Guid Id { get; set; }
+    public double? ValueDO { get; set; }
+    public double? TemperatureDO { get; set; }
+    public double? ValuePH { get; set; }
+    public double? TemperaturePH { get; set; }
+    public double? ValueWQ { get; set; }
+    public DateTime? RecordTime { get; set; }
+}
+
+public class CreateUpdateSettlingTankClientAlarmSettingDto
+{
+    public string Name { get; set; }
+    public double MinValueDO { get; set; }
+    public double MaxValueDO { get; set; }
+    public double MinTemperatureDO { get; set; }
+    public double MaxTemperatureDO { get; set; }
+    public double MinValuePH { get; set; }
+    public double MaxValuePH { get; set; }
+    public double MinTemperaturePH { get; set; }
+    public double MaxTemperaturePH { get; set; }
+    public double MinValueWQ { get; set; }
+    public double MaxValueWQ { get; set; }
+    public int AlarmIntervalTime { get; set; }
+    public Guid? MessageGroupId { get; set; }
+    public string Remark { get; set; }
+}
+
+public class SettlingTankClientAlarmSettingDto : CreateUpdateSettlingTankClientAlarmSettingDto
+{
+    public Guid Id { get; set; }
+}
+
+public class CreateUpdateSettlingTankClientVerificationSettingDto
+{
+    public Guid ClientId { get; set; }
+    public SettlingTankDataType DataType { get; set; }
+    public SettlingTankVerificationType VerificationType { get; set; }
+    public DateTime StartTime { get; set; }
+    public DateTime EndTime { get; set; }
+}
+
+public class SettlingTankClientVerificationSettingDto : CreateUpdateSettlingTankClientVerificationSettingDto
+{
+    public Guid Id { get; set; }
+    public string DeviceNo { get; set; }
+    public string ClientName { get; set; }
+    public SettlingTankVerificationSettingState State { get; set; }
+}

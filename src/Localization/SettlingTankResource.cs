@@ -1,0 +1,5 @@
+namespace Zalvotia.Ics.SettlingTank.Localization;
+
+public class SettlingTankResource
+{
+}
