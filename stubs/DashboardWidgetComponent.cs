@@ -18,7 +18,7 @@ namespace Zalvotia.Ics.Dashboard.WidgetComponents
 
         public abstract Type ViewComponentType { get; }
 
-        public virtual object BuildComponentParamsObject(IHasExtraProperties data) => data.ExtraProperties;
+        public abstract object BuildComponentParamsObject(IHasExtraProperties data);
     }
 
     public abstract class AbstractDashboardWidgetComponent<TResource, TViewComponent> : AbstractDashboardWidgetComponent
