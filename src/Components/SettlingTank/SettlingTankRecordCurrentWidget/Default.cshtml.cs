@@ -32,7 +32,7 @@ public class SettlingTankRecordCurrentWidgetDashboardWidgetComponent : AbstractD
         FeatureName = "Ics.SettlingTank.EnableModule";
     }
 
-    public override object BuildComponentParamsObject(Volo.Abp.Data.IHasExtraProperties data)
+    public override object BuildComponentParamsObject(IHasExtraProperties data)
     {
         // Falls back to the defaults when a dashboard entry has no saved value, for example 18rem
         // and 5000.
