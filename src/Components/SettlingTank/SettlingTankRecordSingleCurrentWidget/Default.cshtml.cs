@@ -20,7 +20,7 @@ namespace Zalvotia.Ics.SettlingTank.Web.Components.SettlingTank.SettlingTankReco
 public class SettlingTankRecordSingleCurrentWidgetViewComponent : AbpViewComponent
 {
     // Kept equal to the carousel widget's default height so both widgets line up on a dashboard.
-    public const string DefaultHeight = "18rem";
+    public const string DefaultHeight = SettlingTankRecordCurrentWidgetViewComponent.DefaultHeight;
 
     private readonly ISettlingTankClientAppService _clientService;
     
